@@ -228,6 +228,11 @@ namespace Tests
                 Window.click(form, "SequenceAllButton_Click");
                 string[] lines = Window.transactions(form);
                 Assert.Equal(new[] { "Write 0x60 reg 0x2F: 00 Success", "Write 0x63 reg 0x2F: 00 Success" }, lines.Skip(lines.Length - 2));
+
+                Window.click(form, "x60ToolStripMenuItem_Click");
+                Window.click(form, "SequenceAllButton_Click");
+                Window.click(form, "ResequenceButton_Click");
+                Assert.Equal("Write 0x60 reg 0x2F: 00 Success", Window.transactions(form).Last());
             }
         }
 

@@ -107,6 +107,10 @@ namespace Sequencer_Interface_Project
             firmware = readFirmware;
             return true;
         } // getDeviceInfo
+        public byte getI2cAddress()
+        {
+            return mTransport.getI2cAddress();
+        } // getI2cAddress
         public bool setI2cAddress(byte address)
         {
             return mTransport.setI2cAddress(address);

@@ -1153,7 +1153,7 @@ namespace UCD9080_EVM_GUI
             // openFile
             // 
             this.openFile.FileName = "*.par";
-            this.openFile.Filter = "Params files|*.pms|All Files|*.*";
+            this.openFile.Filter = "Params files|*.par|All Files|*.*";
             this.openFile.RestoreDirectory = true;
             this.openFile.Title = "Open Parameter File";
             this.openFile.FileOk += new System.ComponentModel.CancelEventHandler(this.openFile_FileOk);

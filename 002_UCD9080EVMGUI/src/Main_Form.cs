@@ -207,9 +207,10 @@ namespace UCD9080_EVM_GUI
             if (mSeqIf.getDeviceInfo(newAddress, ref Device, ref Firmware))
             {
                 ssLabel.Text = "UCD9080 Present, I2C Address: 0x" + newAddress.ToString("X");
-                // The refresh timer only starts when a device answers here. The designer leaves it
-                // disabled even though Auto-Refresh starts checked.
-                refreshTimer.Enabled = true;
+                // The refresh timer only starts when a device answers here, and only while
+                // Auto-Refresh is checked. The designer leaves it disabled even though Auto-Refresh
+                // starts checked.
+                refreshTimer.Enabled = autoRefreshToolStripMenuItem.Checked;
                 initfloat = mSeqIf.readParamsFromDevice();
             }
             else
@@ -899,11 +900,12 @@ namespace UCD9080_EVM_GUI
 
         /// <summary>
         /// Sequences every address that discovery marked as present, in ascending order from 0x60
-        /// to 0x6F. The address is set before each resequence. Individual results are not checked,
-        /// and the checked menu entry is not changed.
+        /// to 0x6F. The address is set before each resequence and set back to the checked device's
+        /// afterwards. Individual results are not checked, and the checked menu entry is not changed.
         /// </summary>
         private void SequenceAllButton_Click(object sender, EventArgs e)
         {
+            byte address = mSeqIf.getI2cAddress();
             if (x60ToolStripMenuItem.Enabled)
             {
                 mSeqIf.setI2cAddress((byte)0x60);
@@ -984,6 +986,7 @@ namespace UCD9080_EVM_GUI
                 mSeqIf.setI2cAddress((byte)0x6F);
                 mSeqIf.resequenceDevice();
             }
+            mSeqIf.setI2cAddress(address);
             elog.Clear();
         }
     }
