@@ -137,7 +137,7 @@ namespace UCD9080_EVM_GUI
             this.RefreshButton = new System.Windows.Forms.Button();
             this.saveI2c = new System.Windows.Forms.SaveFileDialog();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
-            this.tip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.toolTip2 = new System.Windows.Forms.ToolTip(this.components);
             this.toolTip3 = new System.Windows.Forms.ToolTip(this.components);
             this.toolTip4 = new System.Windows.Forms.ToolTip(this.components);
             this.toolTip5 = new System.Windows.Forms.ToolTip(this.components);
@@ -1324,7 +1324,7 @@ namespace UCD9080_EVM_GUI
         private System.Windows.Forms.ToolStripMenuItem saveI2CTransactionsToolStripMenuItem;
         private System.Windows.Forms.SaveFileDialog saveI2c;
         private System.Windows.Forms.ToolTip toolTip1;
-        private System.Windows.Forms.ToolTip tip1;
+        private System.Windows.Forms.ToolTip toolTip2;
         private System.Windows.Forms.ToolTip toolTip3;
         private System.Windows.Forms.ToolTip toolTip4;
         private System.Windows.Forms.ToolTip toolTip5;

@@ -55,7 +55,7 @@ namespace UCD9080_EVM_GUI
         private void Main_Form_Load(object sender, EventArgs e)
         {
             toolTip1.SetToolTip(ssI2cError, "When red, indicates I2C Read or Write error.");
-            tip1.SetToolTip(ssRailError, "When red, indicates that there is an error with one of the voltage rails.");
+            toolTip2.SetToolTip(ssRailError, "When red, indicates that there is an error with one of the voltage rails.");
             toolTip3.SetToolTip(ssElogsInFlash, "When red, indicates that the error log is currently pointing to flash memory becuase of a failure with a critical rail.");
             toolTip4.SetToolTip(flashElogClearLink, "Click this link when the Error Log is pointing to flash and you wish to reset it.");
             toolTip5.SetToolTip(statI2cWrite, "Number of I2C Write transactions since GUI was started.");
