@@ -226,7 +226,7 @@ namespace UCD9081_Transport_Project
 
             // Writing 0x02 to register 0x2E before any flash write, and 0x00 afterwards, brackets
             // the whole update. Every early return leaves the value 0x02 in place.
-            writedata[0] = (byte)0x02; // unlock the flash
+            writedata[0] = 0x02; // unlock the flash
             if (SMBusAdapter.Adapters[0].i2cWrite(mI2cAddress, 0x2E, 1, writedata) != SAAStatus.OK)
             {
                 Console.WriteLine("updateConfiguration: Could not unlock flash");
@@ -238,8 +238,8 @@ namespace UCD9081_Transport_Project
             
             byte[] addr = new byte[2];
 
-            writedata[0] = (byte)0x00; // low byte
-            writedata[1] = (byte)0xE0; // high byte
+            writedata[0] = 0x00; // low byte
+            writedata[1] = 0xE0; // high byte
             if (SMBusAdapter.Adapters[0].i2cWrite(mI2cAddress, 0x30, 2, writedata) != SAAStatus.OK)
             {
                 Console.WriteLine("Error setting the address of the PARAMS section");
@@ -274,14 +274,14 @@ namespace UCD9081_Transport_Project
                 }
 
              // Copy the block from the CfgDevice and put in flash buffer
-                byte[] writeSixtyFourBytes = new byte[32];
+                byte[] writeThirtyTwoBytes = new byte[32];
                 for (int j = 0; j < 32; j++)
                 {
-                    writeSixtyFourBytes[j] = data[32 * i + j];
+                    writeThirtyTwoBytes[j] = data[32 * i + j];
                 }
 
              // Program the 32B
-                if (SMBusAdapter.Adapters[0].i2cWrite(mI2cAddress, 0x32, 32, writeSixtyFourBytes) != SAAStatus.OK)
+                if (SMBusAdapter.Adapters[0].i2cWrite(mI2cAddress, 0x32, 32, writeThirtyTwoBytes) != SAAStatus.OK)
                 {
                     Console.WriteLine("Error writing 32B parameter data to UCD9081");
                     return false;
@@ -323,14 +323,14 @@ namespace UCD9081_Transport_Project
                 }
 
                 // Copy the block from the CfgDevice and put in flash buffer
-                byte[] writeEightBytes = new byte[32];
+                byte[] writeThirtyTwoBytes = new byte[32];
                 for (int j = 0; j < 32; j++)
                 {
-                    writeEightBytes[j] = userdata[32 * i + j];
+                    writeThirtyTwoBytes[j] = userdata[32 * i + j];
                 }
 
                 // Program the 32B
-                if (SMBusAdapter.Adapters[0].i2cWrite(mI2cAddress, 0x32, 32, writeEightBytes) != SAAStatus.OK)
+                if (SMBusAdapter.Adapters[0].i2cWrite(mI2cAddress, 0x32, 32, writeThirtyTwoBytes) != SAAStatus.OK)
                 {
                     Console.WriteLine("Error writing 32B user data to UCD9081");
                     return false;
@@ -542,7 +542,7 @@ namespace UCD9081_Transport_Project
             // The reading is a 10-bit fraction of the reference, scaled back up by the divider
             // ratio. For example, with raw 0x0200 (512), a 3.3 V reference and 2/2 resistors:
             // 512/1024 * 3.3 * 2 = 3.3 V.
-            volts = ((float)((readbytes[0] << 8) | (readbytes[1])) / (float)1024) * getReferenceVoltage() * puPdMultiplier(rail);
+            volts = ((float)((readbytes[0] << 8) | (readbytes[1])) / 1024) * getReferenceVoltage() * puPdMultiplier(rail);
 
             return true;
         }
@@ -555,10 +555,8 @@ namespace UCD9081_Transport_Project
          ****************************************************/
         public bool readVoltages(out float[] volts)
         {
-            float[] retVolts = new float[8];
-            // volts and the local array are the same object, so the loop fills what the caller
-            // receives. On failure it is eight zeros.
-            volts = retVolts;
+            // On failure the caller receives eight zeros.
+            volts = new float[8];
             // Make sure there is an adapter detected
             if (SMBusAdapter.Adapters.Count == 0)
             {
@@ -577,7 +575,7 @@ namespace UCD9081_Transport_Project
             {
                 // The layout is the same as in readRailVoltage: byte 2i is the MSB and byte 2i+1
                 // the LSB of rail i+1. puPdMultiplier takes the 1-based rail number, hence i+1.
-                volts[i] = ((float)((readbytes[i * 2] << 8) | (readbytes[i * 2 + 1])) / (float)1024) * getReferenceVoltage() * puPdMultiplier(i+1);
+                volts[i] = ((float)((readbytes[i * 2] << 8) | (readbytes[i * 2 + 1])) / 1024) * getReferenceVoltage() * puPdMultiplier(i+1);
             }
 
             return true;
@@ -660,7 +658,7 @@ namespace UCD9081_Transport_Project
 
             // The high nibble is the major number and the low nibble adds tenths. For example,
             // 0x23 gives 2.3. A low nibble above 9 gives values such as 2 + 1.5 = 3.5.
-            version = (float)(readbytes[0] >> 4) + (float)(readbytes[0] & 0x0F) / 10;
+            version = (readbytes[0] >> 4) + (float)(readbytes[0] & 0x0F) / 10;
             // The second byte is returned as the device value unchanged.
             device = readbytes[1];
 
@@ -674,8 +672,7 @@ namespace UCD9081_Transport_Project
           ****************************************************/
         public bool readRailErrors(out bool[] railErrors)
         {
-            bool[] errors = new bool[8];
-            railErrors = errors;
+            railErrors = new bool[8];
 
             // Make sure there is an adapter detected
             if (SMBusAdapter.Adapters.Count == 0)
@@ -697,11 +694,10 @@ namespace UCD9081_Transport_Project
                 // Bit i of the register maps to rail i+1, stored at index i.
                 if ((readbytes[0] & (1<<i)) != 0 )
                 {
-                    errors[i] = true;
+                    railErrors[i] = true;
                 }
             }
 
-            railErrors = errors;
             return true;
         }
 
@@ -746,7 +742,7 @@ namespace UCD9081_Transport_Project
             int rail    = ((data[0] & 0x1C) >> 2) + 1;
             // The voltage uses the same 10-bit scaling as readRailVoltage, with byte 1 as the low
             // eight bits. It is scaled by the logged rail's divider, and rail is always 1-8 here.
-            float volts = ((float)(((data[0] & 0x03) << 8) | (data[1])) / (float)1024) * getReferenceVoltage() * puPdMultiplier(rail);
+            float volts = ((float)(((data[0] & 0x03) << 8) | (data[1])) / 1024) * getReferenceVoltage() * puPdMultiplier(rail);
             int hours   = data[3];
             int minutes = data[2];
             // The low two bits of byte 5 join byte 4 to form a 10-bit fraction. The upper six bits

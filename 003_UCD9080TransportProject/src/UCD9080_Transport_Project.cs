@@ -346,8 +346,7 @@ namespace UCD9080_Transport_Project
         } // readRailVoltage
         public bool readVoltages(out float[] volts)
         {
-            float[] retVolts = new float[8];
-            volts = retVolts;
+            volts = new float[8];
             byte[] readData = new byte[16];
             // One 16-byte read covers all eight rails, and on failure the caller still receives an
             // array of eight zeros.
@@ -402,19 +401,17 @@ namespace UCD9080_Transport_Project
             // The high nibble is the major version and the low nibble is tenths. Example: 0x23
             // gives 2 + 3/10 = 2.3. A low nibble above 9 gives a value such as 2 + 12/10 = 3.2,
             // which overlaps real versions.
-            version = (float)((readData[0] >> 4) + ((readData[0] & 0x0F) / 10.0f));
+            version = (readData[0] >> 4) + ((readData[0] & 0x0F) / 10.0f);
             device = readData[1];
             return true;
         } // readFirmwareVersion
         public bool readRailErrors(out bool[] railErrors)
         {
             byte[] readData = new byte[1];
-            bool[] retErrors = new bool[8];
-            railErrors = retErrors;
+            railErrors = new bool[8];
             if (i2cRead(mI2cAddress, 0x29, 1, ref readData) != Status.Success)
             {
                 Console.WriteLine("Error reading RAILSTATUS2");
-                railErrors = retErrors;
                 return false;
             }
 
@@ -422,9 +419,8 @@ namespace UCD9080_Transport_Project
             {
                 // Bit i maps to rail i + 1, so index 0 of the result is rail 1.
                 if ((readData[0] & (0x01 << i)) != 0)
-                    retErrors[i] = true;
+                    railErrors[i] = true;
             }
-            railErrors = retErrors;
             return true;
         } // readRailErrors
         #endregion // Status Functions
