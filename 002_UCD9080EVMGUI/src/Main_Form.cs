@@ -908,82 +908,82 @@ namespace UCD9080_EVM_GUI
             byte address = mSeqIf.getI2cAddress();
             if (x60ToolStripMenuItem.Enabled)
             {
-                mSeqIf.setI2cAddress((byte)0x60);
+                mSeqIf.setI2cAddress(0x60);
                 mSeqIf.resequenceDevice();
             }
             if (x61ToolStripMenuItem.Enabled)
             {
-                mSeqIf.setI2cAddress((byte)0x61);
+                mSeqIf.setI2cAddress(0x61);
                 mSeqIf.resequenceDevice();
             }
             if (x62ToolStripMenuItem.Enabled)
             {
-                mSeqIf.setI2cAddress((byte)0x62);
+                mSeqIf.setI2cAddress(0x62);
                 mSeqIf.resequenceDevice();
             }
             if (x63ToolStripMenuItem.Enabled)
             {
-                mSeqIf.setI2cAddress((byte)0x63);
+                mSeqIf.setI2cAddress(0x63);
                 mSeqIf.resequenceDevice();
             }
             if (x64ToolStripMenuItem.Enabled)
             {
-                mSeqIf.setI2cAddress((byte)0x64);
+                mSeqIf.setI2cAddress(0x64);
                 mSeqIf.resequenceDevice();
             }
             if (x65ToolStripMenuItem.Enabled)
             {
-                mSeqIf.setI2cAddress((byte)0x65);
+                mSeqIf.setI2cAddress(0x65);
                 mSeqIf.resequenceDevice();
             }
             if (x66ToolStripMenuItem.Enabled)
             {
-                mSeqIf.setI2cAddress((byte)0x66);
+                mSeqIf.setI2cAddress(0x66);
                 mSeqIf.resequenceDevice();
             }
             if (x67ToolStripMenuItem.Enabled)
             {
-                mSeqIf.setI2cAddress((byte)0x67);
+                mSeqIf.setI2cAddress(0x67);
                 mSeqIf.resequenceDevice();
             }
             if (x68ToolStripMenuItem.Enabled)
             {
-                mSeqIf.setI2cAddress((byte)0x68);
+                mSeqIf.setI2cAddress(0x68);
                 mSeqIf.resequenceDevice();
             }
             if (x69ToolStripMenuItem.Enabled)
             {
-                mSeqIf.setI2cAddress((byte)0x69);
+                mSeqIf.setI2cAddress(0x69);
                 mSeqIf.resequenceDevice();
             }
             if (x6AToolStripMenuItem.Enabled)
             {
-                mSeqIf.setI2cAddress((byte)0x6A);
+                mSeqIf.setI2cAddress(0x6A);
                 mSeqIf.resequenceDevice();
             }
             if (x6BToolStripMenuItem.Enabled)
             {
-                mSeqIf.setI2cAddress((byte)0x6B);
+                mSeqIf.setI2cAddress(0x6B);
                 mSeqIf.resequenceDevice();
             }
             if (x6CToolStripMenuItem.Enabled)
             {
-                mSeqIf.setI2cAddress((byte)0x6C);
+                mSeqIf.setI2cAddress(0x6C);
                 mSeqIf.resequenceDevice();
             }
             if (x6DToolStripMenuItem.Enabled)
             {
-                mSeqIf.setI2cAddress((byte)0x6D);
+                mSeqIf.setI2cAddress(0x6D);
                 mSeqIf.resequenceDevice();
             }
             if (x6EToolStripMenuItem.Enabled)
             {
-                mSeqIf.setI2cAddress((byte)0x6E);
+                mSeqIf.setI2cAddress(0x6E);
                 mSeqIf.resequenceDevice();
             }
             if (x6FToolStripMenuItem.Enabled)
             {
-                mSeqIf.setI2cAddress((byte)0x6F);
+                mSeqIf.setI2cAddress(0x6F);
                 mSeqIf.resequenceDevice();
             }
             mSeqIf.setI2cAddress(address);
